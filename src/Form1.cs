@@ -808,8 +808,7 @@ namespace STEAMer
         private void Form1_Resize(object sender, EventArgs e)
         {
             // The panel keeps a 228 px strip for the header controls above it and the form border.
-            // It uses ActiveForm, which is null when the form is not focused.
-            panel1.Size = new Size(ActiveForm.Size.Width - 40, ActiveForm.Size.Height - 228);
+            panel1.Size = new Size(Size.Width - 40, Size.Height - 228);
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)

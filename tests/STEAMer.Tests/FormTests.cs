@@ -1,0 +1,43 @@
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using STEAMer;
+using Xunit;
+
+namespace STEAMer.Tests
+{
+    public class FormTests
+    {
+        /// <summary>Reads one of the form's private fields, a control or a value, by its name.</summary>
+        internal static T Get<T>(Form1 form, string name)
+        {
+            return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        [Fact]
+        public void Start_empties_the_labels_selects_the_default_order_and_hides_the_list_controls()
+        {
+            using (var form = new Form1())
+            {
+                form.Show();
+                foreach (var label in new[] { "lbProgressStatus", "lbSide", "labelProfileName", "labelGamesTotal", "labelAchievments" })
+                    Assert.Equal("", Get<Label>(form, label).Text);
+                Assert.Equal("Percentage", Get<ComboBox>(form, "comboBox1").SelectedItem);
+                Assert.Equal("Descending", Get<ComboBox>(form, "comboBox2").SelectedItem);
+                foreach (var control in new[] { "button4", "button5", "button6", "comboBox1", "comboBox2", "cbOnly100", "cbOnlyAchieves" })
+                    Assert.False(Get<Control>(form, control).Visible, control);
+            }
+        }
+
+        [Fact]
+        public void Resize_keeps_the_list_panel_inside_the_window()
+        {
+            using (var form = new Form1())
+            {
+                form.Show();
+                form.Size = new Size(900, 800);
+                Assert.Equal(new Size(860, 572), Get<Panel>(form, "panel1").Size);
+            }
+        }
+    }
+}
