@@ -256,9 +256,8 @@ namespace STEAMer
             label_fullfil(labelGamesNotPlayed, "never played: " + playtime_forever_game_count_not0.ToString());
 
             label_fullfil(label100, "100% games: " + achievComplete);
-            // When no game has achievements, 0/0 in double gives NaN, and NaN is what gets
-            // displayed.
-            label_fullfil(labelAchievments, "achievements: " + achievComplete_count.ToString() + "/" + achievTotal_count.ToString() + " (" + Math.Round((double)achievComplete_count/(double)achievTotal_count *100, 0) + "%)");
+            // When no game has achievements, 0/0 would give NaN, so 0% is shown instead.
+            label_fullfil(labelAchievments, "achievements: " + achievComplete_count.ToString() + "/" + achievTotal_count.ToString() + " (" + (achievTotal_count > 0 ? Math.Round((double)achievComplete_count/(double)achievTotal_count *100, 0) : 0) + "%)");
 
             //zabezpieczenie przed odwo³ywaniem siê do w¹tku przerwanego
             if (!threadAbort)
@@ -645,7 +644,7 @@ namespace STEAMer
                 label_aa_u3 = new System.Windows.Forms.Label();
                 label_aa_u3.Location = new System.Drawing.Point(580 + position_x, position_aa);
                 label_aa_u3.ForeColor = System.Drawing.Color.White;
-                label_aa_u3.Size = new System.Drawing.Size(100, 26);
+                label_aa_u3.Size = new System.Drawing.Size(100, 31);
                 label_aa_u3.Font = new Font(label_aa_u3.Font.FontFamily, 20);
 
                 //numeracja
@@ -674,9 +673,9 @@ namespace STEAMer
                 label_bb = new System.Windows.Forms.Label();
                 label_bb.Location = new System.Drawing.Point(235 + position_x, position_aa + 28);
                 label_bb.Size = new System.Drawing.Size(150, 13);
-                // Minutes are shown as hours:minutes without zero padding. For example, 125 shows
-                // as "2:5".
-                label_bb.Text = "playtime " + ((int)dv[i]["playtime_forever"]/60).ToString() + ":" + ((int)dv[i]["playtime_forever"] % 60).ToString();
+                // Minutes are shown as hours:minutes, the minutes padded to two digits. For example,
+                // 125 shows as "2:05".
+                label_bb.Text = "playtime " + ((int)dv[i]["playtime_forever"]/60).ToString() + ":" + ((int)dv[i]["playtime_forever"] % 60).ToString("00");
                 label_bb.ForeColor = System.Drawing.Color.White;
 
                 panel1_control_add(picture_aa);

@@ -1,19 +1,13 @@
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using STEAMer;
 using Xunit;
+using static STEAMer.Tests.FormDriver;
 
 namespace STEAMer.Tests
 {
     public class FormTests
     {
-        /// <summary>Reads one of the form's private fields, a control or a value, by its name.</summary>
-        internal static T Get<T>(Form1 form, string name)
-        {
-            return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
         [Fact]
         public void Start_empties_the_labels_selects_the_default_order_and_hides_the_list_controls()
         {

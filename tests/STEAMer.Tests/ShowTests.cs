@@ -1,0 +1,45 @@
+using System.Windows.Forms;
+using Xunit;
+using static STEAMer.Tests.FormDriver;
+using static STEAMer.Tests.SteamStub;
+
+namespace STEAMer.Tests
+{
+    public class ShowTests
+    {
+        [Fact]
+        public void Show_fills_the_profile_the_summary_and_the_list_and_shows_the_list_controls()
+        {
+            using (new SteamStub(new[] { Game("Harbour Lights", 1250, 3, 3), Game("Copper Road", 125, 2, 4), Game("Quiet Orchard", 340, 0, 0),
+                                         Game("Northern Signal", 0, 0, 2), Game("Paper Kites", 61, 1, 3) }))
+            using (var form = new Form1())
+            {
+                Show(form);
+                Assert.Equal("Test Player", Get<Label>(form, "labelProfileName").Text);
+                Assert.Equal("games:  5", Get<Label>(form, "labelGamesTotal").Text);
+                Assert.Equal("never played: 1", Get<Label>(form, "labelGamesNotPlayed").Text);
+                Assert.Equal("100% games: 1", Get<Label>(form, "label100").Text);
+                Assert.Equal("achievements: 6/12 (50%)", Get<Label>(form, "labelAchievments").Text);
+                Assert.Equal(new[] {
+                    "Harbour Lights|playtime 20:50|done 3/3|to do 0|100%|1",
+                    "Copper Road|playtime 2:05|done 2/4|to do 2|50%|2",
+                    "Paper Kites|playtime 1:01|done 1/3|to do 2|33%|3",
+                    "Northern Signal|playtime 0:00|done 0/2|to do 2|0%|4",
+                    "Quiet Orchard|playtime 5:40|no achievements||-|5" }, Rows(form));
+                foreach (var control in new[] { "button4", "button5", "button6", "comboBox1", "comboBox2", "cbOnly100", "cbOnlyAchieves" })
+                    Assert.True(Get<Control>(form, control).Visible, control);
+            }
+        }
+
+        [Fact]
+        public void Show_of_a_library_without_achievements_reads_0_percent()
+        {
+            using (new SteamStub(new[] { Game("Quiet Orchard", 15, 0, 0) }))
+            using (var form = new Form1())
+            {
+                Show(form);
+                Assert.Equal("achievements: 0/0 (0%)", Get<Label>(form, "labelAchievments").Text);
+            }
+        }
+    }
+}
