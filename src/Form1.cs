@@ -563,8 +563,9 @@ namespace STEAMer
                 dv.RowFilter = "achiev_percentage = 100 AND achiev_total >0";
             }
             dv.Sort = _sort_mode;
-            // Pages hold 400 rows. For example, 850 rows give 850 / 400 + 1 = 3 pages.
-            iGameViewSideIndexMax = dv.Count / 400 + 1;      //maksymalny wyœwietlacz strony
+            // Pages hold 400 rows, a partly filled one included. For example, 400 rows give 1 page
+            // and 850 rows give 3; with no rows there is still page 1.
+            iGameViewSideIndexMax = Math.Max(1, (dv.Count + 399) / 400);      //maksymalny wyœwietlacz strony
             label_fullfil(lbSide, iGameViewSideIndexCurrent + "/" + iGameViewSideIndexMax );
 
             panel1_clear();
@@ -600,6 +601,8 @@ namespace STEAMer
                 // cached, so it is requested again the next time that row is drawn.
                 if (!ilGamesLogos.Images.ContainsKey(dv[i]["appid"].ToString()))
                 {
+                    // With no loading placeholder, a logo still loading leaves Image empty and is not cached.
+                    picture_aa.InitialImage = null;
                     picture_aa.ImageLocation = "http://media.steampowered.com/steamcommunity/public/images/apps/" + dv[i]["appid"] + "/" + dv[i]["image_logo_url"] + ".jpg";
                     // Refresh does not wait for the download, so Image may still be empty when it
                     // is added to the list.

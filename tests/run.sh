@@ -5,4 +5,4 @@ cd "$(dirname "$0")/.."
 dotnet build tests/STEAMer.Tests -c Release -nologo -v q -clp:ErrorsOnly
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 FONTCONFIG_FILE="$PWD/stubs/fonts.conf" xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-    tests/STEAMer.Tests/bin/Release/net48/STEAMer.Tests.dll -parallel none
+    tests/STEAMer.Tests/bin/Release/net48/STEAMer.Tests.dll -parallel none -noappdomain

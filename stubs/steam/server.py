@@ -96,6 +96,8 @@ if __name__ == "__main__":
     port = int(sys.argv[2]) if len(sys.argv) > 2 else 8765
     with open(data, encoding="utf-8") as f:
         Handler.players = json.load(f)
+    # A list page loads up to 400 logos at once; a longer queue than the default 5 takes them.
+    http.server.ThreadingHTTPServer.request_queue_size = 512
     server = http.server.ThreadingHTTPServer(("127.0.0.1", port), Handler)
     print("steam stand-in on 127.0.0.1:%d" % server.server_address[1], flush=True)
     server.serve_forever()

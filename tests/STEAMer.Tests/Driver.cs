@@ -30,7 +30,7 @@ namespace STEAMer.Tests
             File.WriteAllText(data, "{\"" + Id + "\": {\"personaname\": \"Test Player\", \"avatar\": \"http://media.steampowered.com/a.jpg\", \"games\": ["
                 + string.Join(",", json) + "]}}");
 
-            var root = AppDomain.CurrentDomain.BaseDirectory;
+            var root = Path.GetDirectoryName(typeof(SteamStub).Assembly.Location);
             while (!File.Exists(Path.Combine(root, "stubs/steam/server.py")))
                 root = Path.GetDirectoryName(root.TrimEnd('/'));
             server = Process.Start(new ProcessStartInfo("python3", "stubs/steam/server.py \"" + data + "\" 0")
@@ -69,10 +69,7 @@ namespace STEAMer.Tests
             Get<Button>(form, "button3").PerformClick();
             var watch = Stopwatch.StartNew();
             while (Get<Thread>(form, "thread1").IsAlive && watch.Elapsed.TotalSeconds < 60)
-            {
                 Application.DoEvents();
-                Thread.Sleep(5);
-            }
             if (Get<Thread>(form, "thread1").IsAlive)
             {
                 Get<Thread>(form, "thread1").Abort();
