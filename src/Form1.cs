@@ -366,7 +366,7 @@ namespace STEAMer
         {
             // Abort raises ThreadAbortException in run_thread, which swallows it. Join then waits
             // so the form does not close under a running worker.
-            if (thread1.ThreadState == System.Threading.ThreadState.Running)
+            if (thread1.IsAlive)
             {
                 thread1.Abort();
                 thread1.Join();
@@ -815,7 +815,7 @@ namespace STEAMer
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (thread1.ThreadState == System.Threading.ThreadState.Running)
+            if (thread1.IsAlive)
             {
                 thread1.Abort();
                 thread1.Join();

@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static STEAMer.Tests.FormDriver;
@@ -39,6 +41,25 @@ namespace STEAMer.Tests
             {
                 Show(form);
                 Assert.Equal("achievements: 0/0 (0%)", Get<Label>(form, "labelAchievments").Text);
+            }
+        }
+
+        [Fact]
+        public void Closing_while_Show_loads_stops_the_worker()
+        {
+            using (new SteamStub(Enumerable.Range(0, 300).Select(i => Game("Game " + i, i, 1, 2))))
+            using (var form = new Form1())
+            {
+                form.Show();
+                Get<TextBox>(form, "textBox1").Text = Id;
+                Get<Button>(form, "button3").PerformClick();
+                while (!Get<Label>(form, "lbProgressStatus").Text.StartsWith("Loading profile"))
+                    Application.DoEvents();
+                var worker = Get<Thread>(form, "thread1");
+                form.Close();
+                var alive = worker.IsAlive;
+                worker.Abort();
+                Assert.False(alive);
             }
         }
     }
