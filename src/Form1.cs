@@ -152,6 +152,7 @@ namespace STEAMer
             int playtime_forever_game_count_sm = 0;         //średni czas poświęcony na grę
             int playtime_forever_game_count_gr = 0;         //więcej niż średni czas jaki gracze spędzają na grze
             int playtime_forever_game_count_lt = 0;         //mniej niż średni czas jaki gracze spędzają na grze
+            int playtime_forever_game_count_all = 0;
 
             string[] wstrz = 
             {
@@ -197,6 +198,8 @@ namespace STEAMer
             //średni czas poświęcony na grę spośród tych które uruchamiałem
             if (game_count - playtime_forever_game_count_not0 > 0)
                 playtime_forever_game_count_sm = playtime_forever_total / (game_count - playtime_forever_game_count_not0);   
+            if (game_count > 0)
+                playtime_forever_game_count_all = playtime_forever_total / game_count;
 
             gamesList.Sort();
 
@@ -259,6 +262,12 @@ namespace STEAMer
             // When no game has achievements, 0/0 would give NaN, so 0% is shown instead.
             label_fullfil(labelAchievments, "achievements: " + achievComplete_count.ToString() + "/" + achievTotal_count.ToString() + " (" + (achievTotal_count > 0 ? Math.Round((double)achievComplete_count/(double)achievTotal_count *100, 0) : 0) + "%)");
 
+            label_fullfil(labelTotalPlayTime, "total play time: " + time_format(playtime_forever_total));
+            label_fullfil(labelAverageTimePerGame, "average per played game: " + time_format(playtime_forever_game_count_sm));
+            label_fullfil(labelAverageTimePerAllGames, "average per game: " + time_format(playtime_forever_game_count_all));
+            label_fullfil(labelAboveAverageTime, "games at or above average: " + playtime_forever_game_count_gr.ToString());
+            label_fullfil(labelBelowAverageTime, "games below average: " + playtime_forever_game_count_lt.ToString());
+
             //zabezpieczenie przed odwo³ywaniem siê do w¹tku przerwanego
             if (!threadAbort)
             {
@@ -270,8 +279,19 @@ namespace STEAMer
             threadAbortCanExit = true;
         }
 
+        /// <summary>
+        /// Minutes as hours:minutes, the minutes padded to two digits. For example, 125 gives "2:05".
+        /// </summary>
+        private string time_format(int _minutes)
+        {
+            return (_minutes / 60).ToString() + ":" + (_minutes % 60).ToString("00");
+        }
+
         private void activate_controls(bool _active)
         {
+            pictureBox1.Visible = _active;  //statystyki czasu gry
+            pictureBox1.Enabled = _active;
+
             button4.Visible = _active;  //przycisk sortowania/filtracji
             button4.Enabled = _active;
 
@@ -463,6 +483,8 @@ namespace STEAMer
             panel1.Size = new Size(panel1.Size.Width, panel1.Size.Height - panelChangePosition);
             panel2.Size = new Size(panel2.Size.Width, panel2.Size.Height + panelChangePosition);
             pictureBox1.Location = new Point(pictureBox1.Location.X, pictureBox1.Location.Y + panelChangePosition);
+            // Grown, panel2 reaches over the sort row, so it is drawn in front of it.
+            panel2.BringToFront();
 
             panelChangePosition = panelChangePosition * -1;
         }
@@ -676,9 +698,7 @@ namespace STEAMer
                 label_bb = new System.Windows.Forms.Label();
                 label_bb.Location = new System.Drawing.Point(235 + position_x, position_aa + 28);
                 label_bb.Size = new System.Drawing.Size(150, 13);
-                // Minutes are shown as hours:minutes, the minutes padded to two digits. For example,
-                // 125 shows as "2:05".
-                label_bb.Text = "playtime " + ((int)dv[i]["playtime_forever"]/60).ToString() + ":" + ((int)dv[i]["playtime_forever"] % 60).ToString("00");
+                label_bb.Text = "playtime " + time_format((int)dv[i]["playtime_forever"]);
                 label_bb.ForeColor = System.Drawing.Color.White;
 
                 panel1_control_add(picture_aa);

@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -9,11 +11,13 @@ namespace STEAMer.Tests
 {
     public class ShowTests
     {
+        static readonly Tuple<string, int, int, int>[] Library = { Game("Harbour Lights", 1250, 3, 3), Game("Copper Road", 125, 2, 4),
+            Game("Quiet Orchard", 340, 0, 0), Game("Northern Signal", 0, 0, 2), Game("Paper Kites", 61, 1, 3) };
+
         [Fact]
         public void Show_fills_the_profile_the_summary_and_the_list_and_shows_the_list_controls()
         {
-            using (new SteamStub(new[] { Game("Harbour Lights", 1250, 3, 3), Game("Copper Road", 125, 2, 4), Game("Quiet Orchard", 340, 0, 0),
-                                         Game("Northern Signal", 0, 0, 2), Game("Paper Kites", 61, 1, 3) }))
+            using (new SteamStub(Library))
             using (var form = new Form1())
             {
                 Show(form);
@@ -41,6 +45,31 @@ namespace STEAMer.Tests
             {
                 Show(form);
                 Assert.Equal("achievements: 0/0 (0%)", Get<Label>(form, "labelAchievments").Text);
+            }
+        }
+
+        [Fact]
+        public void Play_time_statistics_are_filled_and_shown_by_pictureBox1()
+        {
+            using (new SteamStub(Library))
+            using (var form = new Form1())
+            {
+                Show(form);
+                Assert.Equal("total play time: 29:36", Get<Label>(form, "labelTotalPlayTime").Text);
+                Assert.Equal("average per played game: 7:24", Get<Label>(form, "labelAverageTimePerGame").Text);
+                Assert.Equal("average per game: 5:55", Get<Label>(form, "labelAverageTimePerAllGames").Text);
+                Assert.Equal("games at or above average: 1", Get<Label>(form, "labelAboveAverageTime").Text);
+                Assert.Equal("games below average: 4", Get<Label>(form, "labelBelowAverageTime").Text);
+
+                var icon = Get<PictureBox>(form, "pictureBox1");
+                var panel = Get<Panel>(form, "panel2");
+                Assert.True(icon.Visible && icon.Enabled);
+                var click = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                click.Invoke(icon, new object[] { EventArgs.Empty });
+                Assert.Equal(294, panel.Height);
+                Assert.True(form.Controls.GetChildIndex(panel) < form.Controls.GetChildIndex(Get<ComboBox>(form, "comboBox1")));
+                click.Invoke(icon, new object[] { EventArgs.Empty });
+                Assert.Equal(94, panel.Height);
             }
         }
 
