@@ -61,12 +61,18 @@ namespace STEAMer.Tests
             return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        /// <summary>Types the stub's player id and presses Show, pumping messages until the load ends.</summary>
-        public static void Show(Form1 form)
+        /// <summary>Types the stub's player id and presses Show.</summary>
+        public static void Press_show(Form1 form)
         {
             form.Show();
             Get<TextBox>(form, "textBox1").Text = SteamStub.Id;
             Get<Button>(form, "button3").PerformClick();
+        }
+
+        /// <summary>Presses Show, pumping messages until the load ends.</summary>
+        public static void Show(Form1 form)
+        {
+            Press_show(form);
             var watch = Stopwatch.StartNew();
             while (Get<Thread>(form, "thread1").IsAlive && watch.Elapsed.TotalSeconds < 60)
                 Application.DoEvents();

@@ -79,9 +79,7 @@ namespace STEAMer.Tests
             using (new SteamStub(Enumerable.Range(0, 300).Select(i => Game("Game " + i, i, 1, 2))))
             using (var form = new Form1())
             {
-                form.Show();
-                Get<TextBox>(form, "textBox1").Text = Id;
-                Get<Button>(form, "button3").PerformClick();
+                Press_show(form);
                 while (!Get<Label>(form, "lbProgressStatus").Text.StartsWith("Loading profile"))
                     Application.DoEvents();
                 var worker = Get<Thread>(form, "thread1");
