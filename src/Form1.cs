@@ -86,7 +86,7 @@ namespace STEAMer
             // requested player. An empty list throws here, and run_thread reports the error.
             string profile_name = doc.DocumentElement.ChildNodes[0].ChildNodes[0].SelectSingleNode("personaname").InnerText;
             label_fullfil(labelProfileName,profile_name);
-            pbProfile.ImageLocation = doc.DocumentElement.ChildNodes[0].ChildNodes[0].SelectSingleNode("avatarmedium").InnerText;
+            pbProfile.Invoke(new Action<string>(_url => pbProfile.ImageLocation = _url), doc.DocumentElement.ChildNodes[0].ChildNodes[0].SelectSingleNode("avatarmedium").InnerText);
         }
 
 
@@ -218,7 +218,8 @@ namespace STEAMer
 
                 // steam_profile_achievments returns this exact text for any failure, so the two
                 // strings must stay identical.
-                if (split_achievments[0] != "osiągnięcia nieobsługiwane")
+                // An empty list ("0;0") is a game without achievements too.
+                if (split_achievments[0] != "osiągnięcia nieobsługiwane" && split_achievments[1] != "0")
                 {
                     // The values go through Int16, so counts above 32767 throw. The stored column
                     // type is still int.
@@ -227,7 +228,7 @@ namespace STEAMer
                     dtGames.Rows[i]["achiev_todo"] = Convert.ToInt16(split_achievments[1]) - Convert.ToInt16(split_achievments[0]);
 
                     // The decimal cast avoids integer division. For example, 7 done of 9 gives
-                    // 77.78, which rounds to 78. A total of 0 throws DivideByZeroException.
+                    // 77.78, which rounds to 78.
                     dtGames.Rows[i]["achiev_percentage"] = Math.Round((int)dtGames.Rows[i]["achiev_done"] / (decimal)(int)dtGames.Rows[i]["achiev_total"] * 100, 0);
                         
                     achievTotal_count += (int)dtGames.Rows[i]["achiev_total"];
@@ -466,12 +467,12 @@ namespace STEAMer
             try 
             {
                 xd.LoadXml(wc.DownloadString(fileurl));
+                MessageBox.Show("OK");
             }
             catch(System.Net.WebException ex)
             {
-                MessageBox.Show(ex.InnerException.ToString());
+                MessageBox.Show(ex.ToString());
             }
-            MessageBox.Show("OK");
         }
 
         //pokaz panel
@@ -496,8 +497,6 @@ namespace STEAMer
 
             //metoda sortowania
             DataView sortedView = new DataView(this.dtGames);
-            // Names come from the sorted view, but playtime further down is read by raw row index,
-            // so the two come from different orderings.
             sortedView.Sort = "achiev_percentage DESC";
 
             int position_a = 5;
@@ -532,8 +531,8 @@ namespace STEAMer
                 label_bb.Location = new System.Drawing.Point(205, position_a + 28);
                 label_bb.Size = new System.Drawing.Size(150, 13);
                 // Whole hours by integer division. For example, 125 minutes shows as "125 minut (2
-                // godzin)". Int16 limits playtime to 32767 minutes here.
-                label_bb.Text = dtGames.Rows[i]["playtime_forever"] + " minut (" + (Convert.ToInt16(dtGames.Rows[i]["playtime_forever"]) / 60) + " godzin)";
+                // godzin)".
+                label_bb.Text = sortedView[i]["playtime_forever"] + " minut (" + (Convert.ToInt32(sortedView[i]["playtime_forever"]) / 60) + " godzin)";
                 label_bb.ForeColor = System.Drawing.Color.White;
 
                 panel1.Controls.Add(picture_aa);
@@ -823,7 +822,7 @@ namespace STEAMer
             // between Running and Suspended.
             if (thread1.ThreadState == System.Threading.ThreadState.Running)
                 thread1.Suspend();
-            else
+            else if ((thread1.ThreadState & System.Threading.ThreadState.Suspended) != 0)
                 thread1.Resume();
         }
 

@@ -4,7 +4,8 @@
 
 The program reaches it as its HTTP proxy (http_proxy=http://127.0.0.1:PORT), so the request line
 carries the whole URL and the URLs in Form1.cs stay as they are. It answers from a JSON file of
-players by steamID64 (see profiles.json), in the XML shapes that Form1.cs reads.
+players by steamID64 (see profiles.json), in the XML shapes that Form1.cs reads. A game with no
+"achievements" (or null) has no stats; an empty list is answered as an empty list.
 
     python3 stubs/steam/server.py [DATA.json] [PORT]
 """
@@ -58,7 +59,7 @@ class Handler(http.server.BaseHTTPRequestHandler):
         elif path == "/ISteamUserStats/GetPlayerAchievements/v0001/":
             player = self.players.get(query.get("steamid"), {"games": []})
             game = next((g for g in player["games"] if str(g["appid"]) == query.get("appid")), None)
-            if not game or not game.get("achievements"):
+            if not game or game.get("achievements") is None:
                 return self.xml(400, NO_STATS)
             achievements = "".join(
                 "<achievement>%s%s</achievement>" % (element("apiname", a["apiname"]), element("achieved", a["achieved"]))

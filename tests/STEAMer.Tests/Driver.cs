@@ -21,12 +21,12 @@ namespace STEAMer.Tests
         readonly string data = Path.GetTempFileName();
         readonly Process server;
 
-        /// <param name="games">name, playtime in minutes, achievements done and total (0: no stats)</param>
+        /// <param name="games">name, playtime in minutes, achievements done and total (0: no stats, -1: an empty list)</param>
         public SteamStub(IEnumerable<Tuple<string, int, int, int>> games)
         {
             var json = games.Select((g, i) => "{\"appid\": " + (i + 1) + ", \"name\": \"" + g.Item1 + "\", \"playtime_forever\": " + g.Item2
-                + ", \"img_icon_url\": \"i\", \"img_logo_url\": \"l\", \"achievements\": ["
-                + string.Join(",", Enumerable.Range(0, g.Item4).Select(a => "{\"apiname\": \"A" + a + "\", \"achieved\": " + (a < g.Item3 ? 1 : 0) + "}")) + "]}");
+                + ", \"img_icon_url\": \"i\", \"img_logo_url\": \"l\", \"achievements\": " + (g.Item4 == 0 ? "null" : "["
+                + string.Join(",", Enumerable.Range(0, Math.Max(g.Item4, 0)).Select(a => "{\"apiname\": \"A" + a + "\", \"achieved\": " + (a < g.Item3 ? 1 : 0) + "}")) + "]") + "}");
             File.WriteAllText(data, "{\"" + Id + "\": {\"personaname\": \"Test Player\", \"avatar\": \"http://media.steampowered.com/a.jpg\", \"games\": ["
                 + string.Join(",", json) + "]}}");
 

@@ -20,7 +20,9 @@ namespace STEAMer.Tests
             using (new SteamStub(Library))
             using (var form = new Form1())
             {
+                Control.CheckForIllegalCrossThreadCalls = true;
                 Show(form);
+                Control.CheckForIllegalCrossThreadCalls = false;
                 Assert.Equal("Test Player", Get<Label>(form, "labelProfileName").Text);
                 Assert.Equal("games:  5", Get<Label>(form, "labelGamesTotal").Text);
                 Assert.Equal("never played: 1", Get<Label>(form, "labelGamesNotPlayed").Text);
@@ -40,11 +42,13 @@ namespace STEAMer.Tests
         [Fact]
         public void Show_of_a_library_without_achievements_reads_0_percent()
         {
-            using (new SteamStub(new[] { Game("Quiet Orchard", 15, 0, 0) }))
+            using (new SteamStub(new[] { Game("Quiet Orchard", 15, 0, 0), Game("Empty Shelf", 20, 0, -1) }))
             using (var form = new Form1())
             {
                 Show(form);
                 Assert.Equal("achievements: 0/0 (0%)", Get<Label>(form, "labelAchievments").Text);
+                Assert.Equal("100% games: 0", Get<Label>(form, "label100").Text);
+                Assert.Contains(Rows(form), row => row.StartsWith("Empty Shelf|playtime 0:20|no achievements||-|"));
             }
         }
 
