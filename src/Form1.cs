@@ -145,7 +145,7 @@ namespace STEAMer
 
             int game_count = 0;
             int playtime_forever_total = 0;
-            int playtime_forever_game_count_not0 = 0;
+            int playtime_forever_game_count_0 = 0;
             int achievComplete = 0;
             int achievComplete_count = 0;
             int achievTotal_count = 0;
@@ -154,7 +154,7 @@ namespace STEAMer
             int playtime_forever_game_count_lt = 0;         //mniej niż średni czas jaki gracze spędzają na grze
             int playtime_forever_game_count_all = 0;
 
-            string[] wstrz = 
+            string[] progress_dots = 
             {
                 ".", ".." , "..."
             };
@@ -193,11 +193,11 @@ namespace STEAMer
                 // This counter holds the games whose playtime text is exactly "0", and it is shown
                 // as "never played".
                 if (loop_tn.SelectSingleNode("playtime_forever").InnerText == "0")
-                    playtime_forever_game_count_not0++;
+                    playtime_forever_game_count_0++;
             }
             //średni czas poświęcony na grę spośród tych które uruchamiałem
-            if (game_count - playtime_forever_game_count_not0 > 0)
-                playtime_forever_game_count_sm = playtime_forever_total / (game_count - playtime_forever_game_count_not0);   
+            if (game_count - playtime_forever_game_count_0 > 0)
+                playtime_forever_game_count_sm = playtime_forever_total / (game_count - playtime_forever_game_count_0);   
             if (game_count > 0)
                 playtime_forever_game_count_all = playtime_forever_total / game_count;
 
@@ -210,7 +210,7 @@ namespace STEAMer
                 // Integer division makes the progress percentage. For example, with 200 games, i =
                 // 0 shows 0% and i = 199 shows 100%. The dot suffix cycles through one, two and
                 // three dots.
-                label_fullfil(lbProgressStatus, "Loading profile: " + ((i + 1) * 100/ game_count).ToString() + "%" + wstrz[i % 3]);                
+                label_fullfil(lbProgressStatus, "Loading profile: " + ((i + 1) * 100/ game_count).ToString() + "%" + progress_dots[i % 3]);                
 
                 // Each game costs one blocking web request, so the run takes as long as the
                 // library is big.
@@ -257,7 +257,7 @@ namespace STEAMer
                 }
             }
             label_fullfil(labelGamesTotal, "games:  " + game_count.ToString());
-            label_fullfil(labelGamesNotPlayed, "never played: " + playtime_forever_game_count_not0.ToString());
+            label_fullfil(labelGamesNotPlayed, "never played: " + playtime_forever_game_count_0.ToString());
 
             label_fullfil(label100, "100% games: " + achievComplete);
             // When no game has achievements, 0/0 would give NaN, so 0% is shown instead.
@@ -329,11 +329,11 @@ namespace STEAMer
             XmlDocument xd = new XmlDocument();
             xd.XmlResolver = null;
             
-            int achievComplete;
+            int achievIncomplete_count;
             int achievComplete_count;
             DataTable dtAchievements;
 
-            achievComplete = 0;
+            achievIncomplete_count = 0;
             achievComplete_count = 0;
             
             dtAchievements = new DataTable("tAchievements");
@@ -353,7 +353,7 @@ namespace STEAMer
                     }
                     else
                     {
-                        achievComplete++;
+                        achievIncomplete_count++;
                     }
                 }
             }
@@ -363,7 +363,7 @@ namespace STEAMer
             }
 
             // The total is achieved plus not achieved. An empty list gives "0;0".
-            return achievComplete_count.ToString() + ";" + (achievComplete_count + achievComplete).ToString();
+            return achievComplete_count.ToString() + ";" + (achievComplete_count + achievIncomplete_count).ToString();
         }
 
         private void button2_Click(object sender, EventArgs e)
@@ -558,8 +558,8 @@ namespace STEAMer
         private void steam_show_games_list(string _sort_mode, bool _GameViewSideIndexCurrentClear)
         {
             int position_aa = 5;
-            int position_aa_i_strada = 0;
-            int position_aa_i_strada2 = 0;
+            int page_start = 0;
+            int page_end = 0;
             int position_x = 0;
             
             if(_GameViewSideIndexCurrentClear)
@@ -567,7 +567,7 @@ namespace STEAMer
             
             System.Windows.Forms.PictureBox picture_aa;
 
-            int max_cols = 700;                 
+            int column_width = 700;                 
             DataView dv = new DataView(this.dtGames);
             this.sortMode = _sort_mode;         //dla lbSide, side innej listy
             //filtrowanie checkboxami
@@ -591,18 +591,18 @@ namespace STEAMer
 
             panel1_clear();
             /********Paging********/
-            position_aa_i_strada = 400 * (iGameViewSideIndexCurrent - 1);    //{1; 400}
+            page_start = 400 * (iGameViewSideIndexCurrent - 1);    //{1; 400}
             if (400 * (iGameViewSideIndexCurrent) > dv.Count)
-                position_aa_i_strada2 = dv.Count;
+                page_end = dv.Count;
             else
-                position_aa_i_strada2 = 400 * (iGameViewSideIndexCurrent);    //co strona to 400 nowych gier
+                page_end = 400 * (iGameViewSideIndexCurrent);    //co strona to 400 nowych gier
             
             /*****************/
-            for (int i = position_aa_i_strada; i < position_aa_i_strada2; i++)
+            for (int i = page_start; i < page_end; i++)
             {
                 // In two-column mode, odd rows go 700 px right and move back up one 75 px row, so
                 // they sit beside the previous entry. In one-column mode x is always 0.
-                position_x = max_cols;
+                position_x = column_width;
                 if (iColumns == 1)
                     position_x = 0;
                 position_x = position_x * (i % iColumns);
