@@ -49,7 +49,7 @@ namespace STEAMer
             this.labelAverageTimePerGame = new System.Windows.Forms.Label();
             this.label100 = new System.Windows.Forms.Label();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            ilGamesLogos = new System.Windows.Forms.ImageList(this.components);
+            this.ilGamesLogos = new System.Windows.Forms.ImageList(this.components);
             this.lbSide = new System.Windows.Forms.Label();
             this.button5 = new System.Windows.Forms.Button();
             this.button6 = new System.Windows.Forms.Button();
@@ -273,9 +273,9 @@ namespace STEAMer
             // 
             // ilGamesLogos
             // 
-            ilGamesLogos.ColorDepth = System.Windows.Forms.ColorDepth.Depth16Bit;
-            ilGamesLogos.ImageSize = new System.Drawing.Size(184, 69);
-            ilGamesLogos.TransparentColor = System.Drawing.Color.Transparent;
+            this.ilGamesLogos.ColorDepth = System.Windows.Forms.ColorDepth.Depth16Bit;
+            this.ilGamesLogos.ImageSize = new System.Drawing.Size(184, 69);
+            this.ilGamesLogos.TransparentColor = System.Drawing.Color.Transparent;
             // 
             // lbSide
             // 

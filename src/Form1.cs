@@ -261,7 +261,7 @@ namespace STEAMer
 
             label_fullfil(label100, "100% games: " + achievComplete);
             // When no game has achievements, 0/0 would give NaN, so 0% is shown instead.
-            label_fullfil(labelAchievments, "achievements: " + achievComplete_count.ToString() + "/" + achievTotal_count.ToString() + " (" + (achievTotal_count > 0 ? Math.Round((double)achievComplete_count/(double)achievTotal_count *100, 0) : 0) + "%)");
+            label_fullfil(labelAchievments, "achievements: " + achievComplete_count.ToString() + "/" + achievTotal_count.ToString() + " (" + (achievTotal_count > 0 ? Math.Round((double)achievComplete_count/achievTotal_count *100, 0) : 0) + "%)");
 
             label_fullfil(labelTotalPlayTime, "total play time: " + time_format(playtime_forever_total));
             label_fullfil(labelAverageTimePerGame, "average per played game: " + time_format(playtime_forever_game_count_sm));
@@ -510,7 +510,7 @@ namespace STEAMer
                 System.Windows.Forms.Label label_aa;
                 label_aa = new System.Windows.Forms.Label();
                 label_aa.Location = new System.Drawing.Point(205, position_a);
-                label_aa.Text = (sortedView[i]["name"]).ToString(); ;
+                label_aa.Text = (sortedView[i]["name"]).ToString();
                 label_aa.Size = new System.Drawing.Size(200, 13);
                 label_aa.ForeColor = System.Drawing.Color.White;
 
@@ -645,7 +645,7 @@ namespace STEAMer
                 System.Windows.Forms.Label label_aa;
                 label_aa = new System.Windows.Forms.Label();
                 label_aa.Location = new System.Drawing.Point(235 + position_x, position_aa);
-                label_aa.Text = (dv[i]["name"]).ToString(); ;
+                label_aa.Text = (dv[i]["name"]).ToString();
                 label_aa.Size = new System.Drawing.Size(200, 13);
                 label_aa.ForeColor = System.Drawing.Color.White;
 
@@ -683,7 +683,7 @@ namespace STEAMer
                 if ((int)dv[i]["achiev_total"] > 0)
                 {
                     label_aa_u3.Text = (dv[i]["achiev_percentage"]).ToString() + "%";
-                    label_aa_u1.Text = "done " + (dv[i]["achiev_done"]).ToString() + "/" + (dv[i]["achiev_total"]).ToString(); ;
+                    label_aa_u1.Text = "done " + (dv[i]["achiev_done"]).ToString() + "/" + (dv[i]["achiev_total"]).ToString();
                     label_aa_u2.Text = "to do " + (dv[i]["achiev_todo"]).ToString();
                 }
                 else
@@ -909,7 +909,7 @@ namespace STEAMer
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Cannot load profile, reason: " + ex.Message.ToString(), "Error");
+                MessageBox.Show("Cannot load profile, reason: " + ex.Message, "Error");
             }
         }
     }
